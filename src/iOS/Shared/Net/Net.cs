@@ -1,0 +1,33 @@
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
+
+namespace Shared.Net
+{
+    public class NetWiFi
+    {
+        public static string GetIPAddress()
+        {
+            return MyIpAddress.GetIPAddress();
+        }
+
+
+        public IPAddress IpAddress
+        {
+            get
+            {
+                return IPAddress.Parse(GetIPAddress());
+            }
+        }
+
+
+        public IPAddress BroadcastIpAddress
+        {
+            get
+            {
+                return IPAddress.Parse(MyIpAddress.GetCurrentBroadcastIP());
+            }
+        }
+
+    }
+}
