@@ -7,10 +7,15 @@ namespace NetworkExtension
 {
     public class NEHotspotConfiguration
     {
+        public NEHotspotConfiguration(string ssid)
+        {
+            Ssid = ssid;
+        }
+
         public NEHotspotConfiguration(string ssid, string passphrase, bool isWep)
         {
             Ssid = ssid;
-            Passphrase = passphrase;
+            Passphrase = passphrase ?? throw new ArgumentNullException(nameof(passphrase));
         }
 
         public string Ssid { get; }

@@ -34,7 +34,8 @@ namespace Shared.Tests
             WifiUtil.Instance.ConnectToWifi(answers.Add, "Home", "password1");
             WifiUtil.Instance.ConnectToWifi(answers.Add, "Home", "password1");
             WifiUtil.Instance.ConnectToWifi(answers.Add, "Guest", "short");
-            Assert.Equal(new[] { true, true, false }, answers);
+            WifiUtil.Instance.ConnectToWifi(answers.Add, "Open");
+            Assert.Equal(new[] { true, true, false, true }, answers);
         }
     }
 }

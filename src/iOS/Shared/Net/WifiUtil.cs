@@ -10,7 +10,7 @@ namespace Shared.Net
     {
         public void ConnectToWifi(Action<bool> action, string wifiName, string wifiPwd = null)
         {
-            var configuration = new NEHotspotConfiguration(wifiName, wifiPwd, false);
+            var configuration = wifiPwd == null ? new NEHotspotConfiguration(wifiName) : new NEHotspotConfiguration(wifiName, wifiPwd, false);
             NEHotspotConfigurationManager.SharedManager.ApplyConfiguration(configuration,
                                completionHandler: (result) =>
                                {
