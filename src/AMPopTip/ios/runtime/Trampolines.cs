@@ -75,7 +75,7 @@ namespace ObjCRuntime {
 			{
 				var del = BlockLiteral.GetTarget<Action<Action>> (block);
 				if (del != null){
-					del ((Action) Marshal.GetDelegateForFunctionPointer (obj, typeof (Action)));
+					del (NIDAction.Create (obj)!);
 				}
 			}
 			internal static readonly DActionArity1V0 Handler = new DActionArity1V0 (Invoke);
